@@ -230,7 +230,7 @@ namespace SelfAdEditor
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if(DitalTextBox.Text.Length == 0)
+            if(DescriptionTextBox.Text.Length == 0)
             {
                 MessageBox.Show("説明が入力されていません。", "エラー",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -252,7 +252,7 @@ namespace SelfAdEditor
                                           "id=@id";
                     command.Parameters.AddWithValue("@name", NameTextBox.Text);
                     command.Parameters.AddWithValue("@url", url);
-                    command.Parameters.AddWithValue("@description", DitalTextBox.Text);
+                    command.Parameters.AddWithValue("@description", DescriptionTextBox.Text);
                     command.Parameters.AddWithValue("@id", adid);
                     command.ExecuteNonQuery();
                 }
@@ -268,7 +268,7 @@ namespace SelfAdEditor
                                           "@description )";
                     command.Parameters.AddWithValue("@name", NameTextBox.Text);
                     command.Parameters.AddWithValue("@url", url);
-                    command.Parameters.AddWithValue("@description", DitalTextBox.Text);
+                    command.Parameters.AddWithValue("@description", DescriptionTextBox.Text);
                     command.ExecuteNonQuery();
                 }
             }
@@ -648,7 +648,7 @@ namespace SelfAdEditor
         {
             NameTextBox.Text = "";
             URLTextBox.Text = "";
-            DitalTextBox.Text = "";
+            DescriptionTextBox.Text = "";
             FileNameTextBox.Text = "";
             ClientTextBox.Text = "";
         }

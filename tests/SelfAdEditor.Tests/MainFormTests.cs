@@ -120,7 +120,7 @@ namespace SelfAdEditor.Tests
         [Fact]
         public void ClearEmptiesInputs()
         {
-            string[] boxes = { "NameTextBox", "URLTextBox", "DitalTextBox", "FileNameTextBox", "ClientTextBox" };
+            string[] boxes = { "NameTextBox", "URLTextBox", "DescriptionTextBox", "FileNameTextBox", "ClientTextBox" };
             foreach (string box in boxes)
             {
                 Find<TextBox>(box).Text = "x";
@@ -132,7 +132,7 @@ namespace SelfAdEditor.Tests
         [Fact]
         public void AddAdWithEmptyFieldIsRefused()
         {
-            string[] boxes = { "NameTextBox", "URLTextBox", "DitalTextBox" };
+            string[] boxes = { "NameTextBox", "URLTextBox", "DescriptionTextBox" };
             foreach (string box in boxes)
             {
                 AddAd("A", "http://a", "a", false);
@@ -172,7 +172,7 @@ namespace SelfAdEditor.Tests
         {
             Find<TextBox>("NameTextBox").Text = name;
             Find<TextBox>("URLTextBox").Text = url;
-            Find<TextBox>("DitalTextBox").Text = description;
+            Find<TextBox>("DescriptionTextBox").Text = description;
             if (click)
             {
                 Find<Button>("AddAdButton").PerformClick();
