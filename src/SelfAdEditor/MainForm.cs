@@ -526,7 +526,7 @@ namespace SelfAdEditor
             }
         }
 
-        private void DeleteMainToolStripMenuItem(object sender, EventArgs e)
+        private void MainDeleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if(AdRadioButton.Checked == true)
             {
@@ -592,7 +592,7 @@ namespace SelfAdEditor
             }
         }
 
-        private void DeleteImageToolStripMenuItem(object sender, EventArgs e)
+        private void ImageDeleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (ImageDataGridView.SelectedCells.Count == 0)
             {
