@@ -305,7 +305,7 @@ namespace SelfAdEditor
 
         private string FindClientFromName(string name)
         {
-            string adid = null;
+            string clientid = null;
             using (SQLiteCommand command = connection_.CreateCommand())
             {
                 string query = "SELECT id from client WHERE name=@name";
@@ -316,11 +316,11 @@ namespace SelfAdEditor
                 {
                     while (reader.Read())
                     {
-                        adid = reader["id"].ToString();
+                        clientid = reader["id"].ToString();
                     }
                 }
             }
-            return adid;
+            return clientid;
         }
 
         private void AddClientButton_Click(object sender, EventArgs e)
@@ -344,14 +344,11 @@ namespace SelfAdEditor
 
             using (SQLiteCommand command = connection_.CreateCommand())
             {
-                Guid id = Guid.NewGuid();
-                string id2 = id.ToString();
-
                 command.CommandText = "insert into client (name,clientid) " +
                                       "values(@name, " +
                                       "@clientid )";
                 command.Parameters.AddWithValue("@name", name);
-                command.Parameters.AddWithValue("@clientid", id2);
+                command.Parameters.AddWithValue("@clientid", Guid.NewGuid().ToString());
                 command.ExecuteNonQuery();
             }
 
